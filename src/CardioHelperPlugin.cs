@@ -46,6 +46,7 @@ namespace ARMCardioGUI
         [SansaraMessage("BC_LPU_MKAB")]
         public void SerialScanerReceivedData(Med.MKAB mkab, int iSource)
         {
+            OnMKABReaded(new MKABEventArgs(mkab));
         }
 
         #endregion
