@@ -36,7 +36,8 @@ namespace ARMCardioGUI
 
         internal static byte GetAge(DateTime dateOfBirth)
         {
-            return (byte)((DateTime.Now - dateOfBirth).Days / 365);
+            int age = DateTime.Now.Year - dateOfBirth.Year;
+            return (byte)(dateOfBirth.AddYears(age) > DateTime.Now ? age - 1 : age);
         }
 
         #endregion Internals

@@ -1,5 +1,4 @@
-// Stand-in for the Sansara host's libraries (SansaraSrv, HEALTH, SansaraRefCtrl, MalibuSrv),
-// which cannot be had here: only what the plug-in and the example use.
+// Stand-in for the Sansara host's libraries: SansaraSrv, HEALTH, SansaraRefCtrl, MalibuSrv.
 using System;
 
 namespace SansaraSrv

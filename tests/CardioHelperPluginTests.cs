@@ -1,7 +1,5 @@
 #:package xunit.v3@3.2.2
 #:project ../src
-using Med = HEALTH;
-using Srv = SansaraSrv;
 using Xunit;
 
 namespace ARMCardioGUI
@@ -12,14 +10,15 @@ namespace ARMCardioGUI
         public void CardReadRaisesMKABReadedWithThatCard()
         {
             CardioHelperPlugin plugin = new CardioHelperPlugin();
-            plugin.Init(new Srv.SansaraPluginManager());
-            plugin.SerialScanerReceivedData(new Med.MKAB(), 1);
+            plugin.Init(new SansaraSrv.SansaraPluginManager());
+            plugin.SerialScanerReceivedData(new HEALTH.MKAB(), 1);
 
-            Med.MKAB readed = null;
+            HEALTH.MKAB readed = null;
             CardioHelperPlugin.MKABReaded += (sender, e) => readed = e.MKAB;
-            Med.MKAB mkab = new Med.MKAB();
+            HEALTH.MKAB mkab = new HEALTH.MKAB();
             plugin.SerialScanerReceivedData(mkab, 1);
             Assert.Same(mkab, readed);
+            Assert.Equal(39, CardioHelperPlugin.GetAge(System.DateTime.Today.AddYears(-40).AddDays(5)));
         }
     }
 }
