@@ -36,8 +36,9 @@ namespace ARMCardioGUI
 
         internal static byte GetAge(DateTime dateOfBirth)
         {
-            int age = DateTime.Now.Year - dateOfBirth.Year;
-            return (byte)(dateOfBirth.AddYears(age) > DateTime.Now ? age - 1 : age);
+            DateTime now = DateTime.Now;
+            int age = now.Year - dateOfBirth.Year;
+            return (byte)(dateOfBirth.AddYears(age) > now ? age - 1 : age);
         }
 
         #endregion Internals
